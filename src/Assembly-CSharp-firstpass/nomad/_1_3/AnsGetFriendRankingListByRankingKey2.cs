@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using XDR;
+using XDR.Translator;
+
+namespace norveto
+{
+	public sealed class AnsGetFriendRankingListByRankingKey2 : IMessage
+	{
+		public const int nMsgID = 103896458;
+
+		public AnsHeader header = new AnsHeader();
+		public int gameNo;
+		public RankingItem memberRanking = new RankingItem();
+		public List<RankingItem> rankingList = new List<RankingItem>();
+		bool bSubMessageFlag = false;
+
+		public AnsGetFriendRankingListByRankingKey2()
+		{
+
+		}
+
+		public override int GetID()
+		{
+			return nMsgID;
+		}
+
+		public override string GetName()
+		{
+			return "AnsGetFriendRankingListByRankingKey2";
+		}
+
+		public override int GetLength()
+		{
+			int nLength = 0;
+			if (!bSubMessageFlag)
+			{
+				nLength += Serializer.GetIntLength(nMsgID);
+			}
+
+			nLength += Serializer.GetMessageLength(header);
+			nLength += Serializer.GetIntLength(gameNo);
+			nLength += Serializer.GetMessageLength(memberRanking);
+			nLength += 4;
+			foreach (RankingItem o in rankingList)
+			{
+				nLength += Serializer.GetMessageLength(o);
+			}
+
+			return nLength;
+		}
+
+		public override void Save(BinaryWriter stream)
+		{
+			if (!bSubMessageFlag)
+			{
+				stream.Write(IPAddress.HostToNetworkOrder(nMsgID));
+			}
+
+			Serializer.SaveMessage(stream, header);
+
+			Serializer.SaveInt(stream, gameNo);
+			Serializer.SaveMessage(stream, memberRanking);
+			stream.Write(IPAddress.HostToNetworkOrder(rankingList.Count));
+			foreach (IMessage o in rankingList)
+			{
+				Serializer.SaveMessage(stream, o);
+			}
+
+		}
+
+		public override void Load(BinaryReader stream)
+		{
+			if (!bSubMessageFlag)
+			{
+				int nRecvMID = IPAddress.NetworkToHostOrder(stream.ReadInt32());
+				if (nRecvMID != nMsgID)
+				{
+					throw new XDRException("AnsGetFriendRankingListByRankingKey2.Load() - Invalid message identifier");
+				}
+			}
+
+			Serializer.LoadMessage(stream, header);
+
+			gameNo = Serializer.LoadInt(stream);
+			Serializer.LoadMessage(stream, memberRanking);
+
+			rankingList.Clear();
+			int _rankingList = IPAddress.NetworkToHostOrder(stream.ReadInt32());
+			for (int _i = 0; _i < _rankingList; _i++)
+			{
+				RankingItem o = new RankingItem();
+				Serializer.LoadMessage(stream, o);
+				rankingList.Add(o);
+			}
+
+		}
+
+		public override void SetSubMessageFlag(bool bSubMessageFlag)
+		{
+			this.bSubMessageFlag = bSubMessageFlag;
+		}
+
+		public override bool GetSubMessageFlag()
+		{
+			return bSubMessageFlag;
+		}
+	}
+}

@@ -1,0 +1,51 @@
+using System.IO;
+using System.Net;
+using XDR.Translator;
+namespace norveto
+{
+public sealed class ReqGetGameFolloweesCount : XDR.IMessage {
+public const int nMsgID = 258417786;
+private bool bSubMessageFlag;
+public int gameNo;
+public long memberNo;
+public ReqHeader header = new ReqHeader();
+public ReqGetGameFolloweesCount() { bSubMessageFlag = false; }
+public override int GetID() { return nMsgID; }
+public override string GetName() { return "ReqGetGameFolloweesCount"; }
+public override int GetLength()
+{
+int nSize = 0;
+if (!bSubMessageFlag)
+	nSize += Serializer.GetIntLength(nMsgID);
+nSize += Serializer.GetMessageLength(header);
+nSize += Serializer.GetIntLength(gameNo);
+nSize += Serializer.GetLongLength(memberNo);
+return nSize;
+}
+
+public override void Save(System.IO.BinaryWriter stream)
+{
+if (!bSubMessageFlag)
+	stream.Write(IPAddress.HostToNetworkOrder(ReqGetGameFolloweesCount.nMsgID));
+Serializer.SaveMessage(stream, (XDR.IMessage)header);
+Serializer.SaveInt(stream, gameNo);
+Serializer.SaveLong(stream, memberNo);
+}
+
+public override void Load(System.IO.BinaryReader stream)
+{
+if (!bSubMessageFlag)
+{
+	int nMsgID = IPAddress.NetworkToHostOrder(stream.ReadInt32());
+	if (nMsgID != ReqGetGameFolloweesCount.nMsgID)
+		throw new XDR.XDRException("ReqGetGameFolloweesCount.Load() - Invalid message identifier");
+}
+Serializer.LoadMessage(stream, (XDR.IMessage)header);
+gameNo = Serializer.LoadInt(stream);
+memberNo = Serializer.LoadLong(stream);
+
+}
+public override void SetSubMessageFlag(bool bSubMessageFlag) { this.bSubMessageFlag = bSubMessageFlag; }
+public override bool GetSubMessageFlag() { return bSubMessageFlag; }
+}
+}

@@ -1,0 +1,74 @@
+using System.IO;
+using XDR.Translator;
+
+namespace norveto
+{
+  public sealed class AnsGetReusableItemList : XDR.IMessage
+  {
+  	new public const int nMsgID = 5769402;
+  
+  	private bool bSubMessageFlag;
+  	public AnsHeader header = new AnsHeader();
+  	public ItemGiveDetailResult itemGiveDetailResult = new ItemGiveDetailResult();
+  
+  	public AnsGetReusableItemList():base()
+  	{
+  		bSubMessageFlag = false;
+  	}
+  
+  	public override int GetID()
+  	{
+  		return nMsgID;
+  	}
+  
+  	public override string GetName()
+  	{
+  		return "AnsGetReusableItemList";
+  	}
+  
+  	public override int GetLength()
+  	{
+  		int nTotalLen = 0;
+  
+  		if(bSubMessageFlag == false)
+  			nTotalLen += Serializer.GetIntLength(nMsgID);
+  
+  		nTotalLen += Serializer.GetMessageLength(header);
+  		nTotalLen += Serializer.GetMessageLength(itemGiveDetailResult);
+  
+  		return nTotalLen;
+  	}
+  
+  	public override void Save(System.IO.BinaryWriter stream)
+  	{
+  		if(bSubMessageFlag == false)
+  			stream.Write(System.Net.IPAddress.HostToNetworkOrder(nMsgID));
+  
+  		Serializer.SaveMessage(stream, header);
+  		Serializer.SaveMessage(stream, itemGiveDetailResult);
+  	}
+  
+  	public override void Load(System.IO.BinaryReader stream)
+  	{
+  		if(bSubMessageFlag == false)
+  		{
+  			int msgId = System.Net.IPAddress.NetworkToHostOrder(stream.ReadInt32());
+  			if(msgId != nMsgID)
+  				throw new XDR.XDRException("AnsGetReusableItemList.Load() - Invalid message identifier");
+  		}
+  
+  		Serializer.LoadMessage(stream, header);
+  		Serializer.LoadMessage(stream, itemGiveDetailResult);
+  	}
+  
+  	public override void SetSubMessageFlag(bool bSubMessageFlag)
+  	{
+  		this.bSubMessageFlag = bSubMessageFlag;
+  	}
+  
+  	public override bool GetSubMessageFlag()
+  	{
+  		return bSubMessageFlag;
+  	}
+  };
+}

@@ -1,0 +1,70 @@
+namespace norveto {
+    using System.IO;
+    public sealed class ReqGetSentGameMails2 : XDR.IMessage {
+        public const int nMsgID = 138322410;
+        private bool bSubMessageFlag;
+        public ReqHeader header = new ReqHeader();
+        public int gameNo;
+        public long senderMemberNo;
+        public int contentType;
+        public string basisYmdt;
+        public int pageNo;
+        public int pageSize;
+        public ReqGetSentGameMails2() {
+            bSubMessageFlag = false;
+        }
+        public override int GetID() {
+            return nMsgID;
+        }
+        public override string GetName() {
+            return "ReqGetSentGameMails2";
+        }
+        public override int GetLength() {
+            int length = 0;
+            if (!bSubMessageFlag) {
+                length += XDR.Translator.Serializer.GetIntLength(nMsgID);
+            }
+            length += XDR.Translator.Serializer.GetMessageLength((XDR.IMessage)header);
+            length += XDR.Translator.Serializer.GetIntLength(gameNo);
+            length += XDR.Translator.Serializer.GetLongLength(senderMemberNo);
+            length += XDR.Translator.Serializer.GetIntLength(contentType);
+            length += XDR.Translator.Serializer.GetStringLength(basisYmdt, "utf-8");
+            length += XDR.Translator.Serializer.GetIntLength(pageNo);
+            length += XDR.Translator.Serializer.GetIntLength(pageSize);
+            return length;
+        }
+        public override void Save(BinaryWriter stream) {
+            if (!bSubMessageFlag) {
+                stream.Write(System.Net.IPAddress.HostToNetworkOrder(nMsgID));
+            }
+            XDR.Translator.Serializer.SaveMessage(stream, (XDR.IMessage)header);
+            XDR.Translator.Serializer.SaveInt(stream, gameNo);
+            XDR.Translator.Serializer.SaveLong(stream, senderMemberNo);
+            XDR.Translator.Serializer.SaveInt(stream, contentType);
+            XDR.Translator.Serializer.SaveString(stream, basisYmdt, "utf-8");
+            XDR.Translator.Serializer.SaveInt(stream, pageNo);
+            XDR.Translator.Serializer.SaveInt(stream, pageSize);
+        }
+        public override void Load(BinaryReader stream) {
+            if (!bSubMessageFlag) {
+                int id = System.Net.IPAddress.NetworkToHostOrder(stream.ReadInt32());
+                if (id != nMsgID) {
+                    throw new XDR.XDRException("ReqGetSentGameMails2.Load() - Invalid message identifier");
+                }
+            }
+            XDR.Translator.Serializer.LoadMessage(stream, (XDR.IMessage)header);
+            gameNo = XDR.Translator.Serializer.LoadInt(stream);
+            senderMemberNo = XDR.Translator.Serializer.LoadLong(stream);
+            contentType = XDR.Translator.Serializer.LoadInt(stream);
+            basisYmdt = XDR.Translator.Serializer.LoadString(stream, "utf-8");
+            pageNo = XDR.Translator.Serializer.LoadInt(stream);
+            pageSize = XDR.Translator.Serializer.LoadInt(stream);
+        }
+        public override void SetSubMessageFlag(bool bSubMessageFlag) {
+            this.bSubMessageFlag = bSubMessageFlag;
+        }
+        public override bool GetSubMessageFlag() {
+            return bSubMessageFlag;
+        }
+    };
+} // namespace norveto

@@ -1,0 +1,84 @@
+namespace norveto {
+
+	using System;
+	
+	public sealed class ReqAmigoBlockMateList : XDR.IMessage {
+		public const int nMsgID = 31630538;
+		
+		private bool bSubMessageFlag;
+		
+		public ReqHeader header = new ReqHeader();
+		public System.String serviceDomain;
+		public System.String oauthProvider;
+		public System.String gameNo;
+		public System.String memberNo;
+		public System.Int64 offsetNum;
+		public System.Int64 count;
+		
+		
+		public ReqAmigoBlockMateList() {
+			this.bSubMessageFlag = false;
+		}
+		
+		public override int GetID() {
+			return nMsgID;
+		}
+		
+		public override string GetName() {
+			return "ReqAmigoBlockMateList";
+		}
+		
+		public override int GetLength()	{
+			int nLength = 0;
+			if (this.bSubMessageFlag == false) {
+				nLength += XDR.Translator.Serializer.GetIntLength(nMsgID);
+			}
+			nLength += XDR.Translator.Serializer.GetMessageLength(this.header);
+			nLength += XDR.Translator.Serializer.GetStringLength(this.serviceDomain, "utf-8");
+			nLength += XDR.Translator.Serializer.GetStringLength(this.oauthProvider, "utf-8");
+			nLength += XDR.Translator.Serializer.GetStringLength(this.gameNo, "utf-8");
+			nLength += XDR.Translator.Serializer.GetStringLength(this.memberNo, "utf-8");
+			nLength += XDR.Translator.Serializer.GetLongLength(this.offsetNum);
+			nLength += XDR.Translator.Serializer.GetLongLength(this.count);
+			return nLength;
+		}
+		
+		public override void Save(System.IO.BinaryWriter stream) {
+			if (this.bSubMessageFlag == false) {
+				stream.Write(System.Net.IPAddress.HostToNetworkOrder(nMsgID));
+			}
+			XDR.Translator.Serializer.SaveMessage(stream, this.header);
+			XDR.Translator.Serializer.SaveString(stream, this.serviceDomain, "utf-8");
+			XDR.Translator.Serializer.SaveString(stream, this.oauthProvider, "utf-8");
+			XDR.Translator.Serializer.SaveString(stream, this.gameNo, "utf-8");
+			XDR.Translator.Serializer.SaveString(stream, this.memberNo, "utf-8");
+			XDR.Translator.Serializer.SaveLong(stream, this.offsetNum);
+			XDR.Translator.Serializer.SaveLong(stream, this.count);
+		}
+		
+		public override void Load(System.IO.BinaryReader stream) {
+			if (this.bSubMessageFlag == false) {
+				int nMessageID = System.Net.IPAddress.NetworkToHostOrder(stream.ReadInt32());
+				if (nMessageID != nMsgID)
+					throw new XDR.XDRException("ReqAmigoBlockMateList.Load() - Invalid message identifier");
+			}
+			XDR.Translator.Serializer.LoadMessage(stream, this.header);
+			this.serviceDomain = XDR.Translator.Serializer.LoadString(stream, "utf-8");
+			this.oauthProvider = XDR.Translator.Serializer.LoadString(stream, "utf-8");
+			this.gameNo = XDR.Translator.Serializer.LoadString(stream, "utf-8");
+			this.memberNo = XDR.Translator.Serializer.LoadString(stream, "utf-8");
+			this.offsetNum = XDR.Translator.Serializer.LoadLong(stream);
+			this.count = XDR.Translator.Serializer.LoadLong(stream);
+		}
+		
+		public override void SetSubMessageFlag(bool bSubMessageFlag) {
+			this.bSubMessageFlag = bSubMessageFlag;
+		}
+		
+		public override bool GetSubMessageFlag() {
+			return this.bSubMessageFlag;
+		}
+	
+	}
+
+}

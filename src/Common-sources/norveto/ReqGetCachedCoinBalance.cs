@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Net;
+using XDR;
+
+namespace norveto 
+{
+	public sealed class ReqGetCachedCoinBalance : XDR.IMessage
+	{
+		// message variables
+		public const int nMsgID = 226072490;
+		public ReqHeader header = new ReqHeader();
+		public long targetMemberNo;
+		public string coinTypeCode;
+
+		// constructor
+        public ReqGetCachedCoinBalance()
+        {
+            bSubMessageFlag = false;
+		}
+
+        // message methods
+        public override int GetID() { return nMsgID; }
+
+        public override String GetName() { return "ReqGetCachedCoinBalance"; }
+
+        public override int GetLength()
+        {
+            int nLength = 0;
+
+            if (!bSubMessageFlag)
+            {
+                nLength += XDR.Translator.Serializer.GetIntLength(nMsgID);
+            }
+			nLength += XDR.Translator.Serializer.GetMessageLength(header);
+            nLength += XDR.Translator.Serializer.GetLongLength(targetMemberNo);
+            nLength += XDR.Translator.Serializer.GetStringLength(coinTypeCode, "utf-8");
+
+            return nLength;
+        }
+
+        public override void Save(BinaryWriter stream)
+        {
+            if (!bSubMessageFlag)
+            {
+                stream.Write(IPAddress.HostToNetworkOrder(nMsgID));
+            }
+			XDR.Translator.Serializer.SaveMessage(stream, header);
+            XDR.Translator.Serializer.SaveLong(stream, targetMemberNo);
+            XDR.Translator.Serializer.SaveString(stream, coinTypeCode, "utf-8");
+        }
+
+        public override void Load(BinaryReader stream)
+        {
+            if (!bSubMessageFlag)
+            {
+                // read and validate the message id
+                Int32 nReadID = IPAddress.NetworkToHostOrder(stream.ReadInt32());
+                if (nReadID != nMsgID)
+                    throw new XDR.XDRException("ReqGetCachedCoinBalance.Load() - Invalid message identifier");
+            }
+			XDR.Translator.Serializer.LoadMessage(stream, header);
+            targetMemberNo = XDR.Translator.Serializer.LoadLong(stream);
+            coinTypeCode = XDR.Translator.Serializer.LoadString(stream, "utf-8");
+        }
+
+        public override void SetSubMessageFlag(bool bSubMessageFlag) { this.bSubMessageFlag = bSubMessageFlag; }
+
+        private bool bSubMessageFlag;
+        public override bool GetSubMessageFlag() { return bSubMessageFlag; }
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace XDR
+{
+    public class XDRException : System.Exception
+    {
+        public XDRException(string msg) : base(msg)
+        {
+
+        }
+    }
+}

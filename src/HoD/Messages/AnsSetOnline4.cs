@@ -1,0 +1,80 @@
+using System.IO;
+using System.Net;
+
+namespace norveto
+{
+    public sealed class AnsSetOnline4 : XDR.IMessage
+    {
+        public const int nMsgID = 37721306;
+        private bool bSubMessageFlag;
+
+        public AnsHeader header = new AnsHeader();
+        public bool firstLogin;
+        public string itemDeliveryInfo;
+
+        public AnsSetOnline4()
+        {
+            this.bSubMessageFlag = false;
+        }
+
+        public override int GetID()
+        {
+            return nMsgID;
+        }
+
+        public override string GetName()
+        {
+            return "AnsSetOnline4";
+        }
+
+        public override int GetLength()
+        {
+            int len = 0;
+            if (false == this.bSubMessageFlag)
+            {
+                len += XDR.Translator.Serializer.GetIntLength(nMsgID);
+            }
+            len += XDR.Translator.Serializer.GetMessageLength(this.header);
+            len += XDR.Translator.Serializer.GetBooleanLength(this.firstLogin);
+            len += XDR.Translator.Serializer.GetStringLength(this.itemDeliveryInfo, "utf-8");
+            return len;
+        }
+
+        public override void Save(BinaryWriter stream)
+        {
+            if (false == this.bSubMessageFlag)
+            {
+                stream.Write(System.Net.IPAddress.HostToNetworkOrder(nMsgID));
+            }
+            XDR.Translator.Serializer.SaveMessage(stream, this.header);
+            XDR.Translator.Serializer.SaveBoolean(stream, this.firstLogin);
+            XDR.Translator.Serializer.SaveString(stream, this.itemDeliveryInfo, "utf-8");
+        }
+
+        public override void Load(BinaryReader stream)
+        {
+            if (false == this.bSubMessageFlag)
+            {
+                int nID = System.Net.IPAddress.NetworkToHostOrder(stream.ReadInt32());
+
+                if (nID != nMsgID)
+                {
+                    throw new XDR.XDRException("AnsSetOnline4.Load() - Invalid message identifier");
+                }
+            }
+            XDR.Translator.Serializer.LoadMessage(stream, this.header);
+            this.firstLogin = XDR.Translator.Serializer.LoadBoolean(stream);
+            this.itemDeliveryInfo = XDR.Translator.Serializer.LoadString(stream, "utf-8");
+        }
+
+        public override void SetSubMessageFlag(bool bSubMessageFlag)
+        {
+            this.bSubMessageFlag = bSubMessageFlag;
+        }
+
+        public override bool GetSubMessageFlag()
+        {
+            return this.bSubMessageFlag;
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+using XDR.Translator;
+
+namespace norveto
+{
+public sealed class AnsWithdrawAccount : XDR.IMessage 
+{
+	public const int nMsgID = 7613962;
+	private bool bSubMessageFlag;
+	public AnsHeader header = new AnsHeader();
+	public System.String returnMessage;
+	
+	public AnsWithdrawAccount()
+	{
+		bSubMessageFlag = false;
+	}
+
+	public override int GetID()
+	{
+		return nMsgID;
+	}
+
+	public override string GetName()
+	{
+		return "AnsWithdrawAccount";
+	}
+
+	public override int GetLength()
+	{
+		int nBytes = 0;
+		if(!bSubMessageFlag)
+			nBytes += Serializer.GetIntLength(nMsgID);
+		
+		nBytes += Serializer.GetMessageLength(header);
+		nBytes += Serializer.GetStringLength(returnMessage, "utf-8");
+
+		return nBytes;
+	}
+
+	public override void Save(BinaryWriter stream)
+	{
+		if(!bSubMessageFlag)
+			stream.Write(System.Net.IPAddress.HostToNetworkOrder(nMsgID));
+		
+		Serializer.SaveMessage(stream, header);
+		Serializer.SaveString(stream, returnMessage, "utf-8");
+	}
+
+	public override void Load(BinaryReader stream)
+	{
+		if(!bSubMessageFlag)
+		{
+			int nMsgID = System.Net.IPAddress.NetworkToHostOrder(stream.ReadInt32());
+			if(nMsgID != AnsWithdrawAccount.nMsgID)
+			{
+				throw new XDR.XDRException("AnsWithdrawAccount.Load() - Invalid message identifier");
+			}
+		}
+		
+		Serializer.LoadMessage(stream, header);
+		returnMessage = Serializer.LoadString(stream, "utf-8");
+	}
+
+	public override void SetSubMessageFlag(bool bSubMessageFlag)
+	{
+		this.bSubMessageFlag = bSubMessageFlag;
+	}
+
+	public override bool GetSubMessageFlag()
+	{
+		return bSubMessageFlag;
+    }
+}
+
+}

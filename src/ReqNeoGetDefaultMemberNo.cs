@@ -1,0 +1,88 @@
+using System;
+using System.Net;
+
+namespace norveto 
+{
+	public sealed class ReqNeoGetDefaultMemberNo: XDR.IMessage
+	{
+		public const int nMsgID = 48427626;
+
+		private bool bSubMessageFlag;
+
+		public override int GetID() { return nMsgID; }
+		public override string GetName() { return "ReqNeoGetDefaultMemberNo"; }
+
+        public ReqNeoGetDefaultMemberNo()
+        {
+			bSubMessageFlag = false;
+        }
+
+		public ReqHeader header = new ReqHeader();
+		public String serviceDomain; 
+		public int gameNo; 
+		public String machineID; 
+		public String mac; 
+		public String udid; 
+		
+
+		public override int GetLength()
+		{
+			int nBytes = 0;
+			if (!bSubMessageFlag)
+			{
+				nBytes += XDR.Translator.Serializer.GetIntLength( nMsgID );
+			}
+			nBytes += XDR.Translator.Serializer.GetMessageLength( header );
+			nBytes += XDR.Translator.Serializer.GetStringLength( serviceDomain, "utf-8" );
+			nBytes += XDR.Translator.Serializer.GetIntLength( gameNo );
+			nBytes += XDR.Translator.Serializer.GetStringLength( machineID, "utf-8" );
+			nBytes += XDR.Translator.Serializer.GetStringLength( mac, "utf-8" );
+			nBytes += XDR.Translator.Serializer.GetStringLength( udid, "utf-8" );
+			return nBytes;
+
+		}
+
+		public override void Save(System.IO.BinaryWriter stream)
+		{
+			if (!bSubMessageFlag)
+			{
+				stream.Write(IPAddress.HostToNetworkOrder(nMsgID));
+			}
+			XDR.Translator.Serializer.SaveMessage( stream, header );
+			XDR.Translator.Serializer.SaveString( stream, serviceDomain, "utf-8" );
+			XDR.Translator.Serializer.SaveInt( stream, gameNo );
+			XDR.Translator.Serializer.SaveString( stream, machineID, "utf-8" );
+			XDR.Translator.Serializer.SaveString( stream, mac, "utf-8" );
+			XDR.Translator.Serializer.SaveString( stream, udid, "utf-8" );
+		}
+
+		public override void Load( System.IO.BinaryReader stream )
+		{
+			if (!bSubMessageFlag)
+			{
+				int msgId = IPAddress.NetworkToHostOrder( stream.ReadInt32() );
+				if (msgId != nMsgID) {
+					throw new XDR.XDRException("ReqNeoGetDefaultMemberNo.Load() - Invalid message identifier");
+				}
+			}
+        
+			XDR.Translator.Serializer.LoadMessage( stream, header );   
+			serviceDomain = XDR.Translator.Serializer.LoadString( stream, "utf-8" );
+			gameNo = XDR.Translator.Serializer.LoadInt( stream );
+			machineID = XDR.Translator.Serializer.LoadString( stream, "utf-8" );
+			mac = XDR.Translator.Serializer.LoadString( stream, "utf-8" );
+			udid = XDR.Translator.Serializer.LoadString( stream, "utf-8" );
+		}
+
+		public override void SetSubMessageFlag(bool bSubMessageFlag)
+		{
+			this.bSubMessageFlag = bSubMessageFlag;
+		}
+		
+		public override bool GetSubMessageFlag()
+		{
+			return bSubMessageFlag;
+		}
+	}
+
+}

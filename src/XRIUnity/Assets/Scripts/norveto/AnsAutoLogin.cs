@@ -1,0 +1,154 @@
+#define		XRI_VERSION_2_1
+
+using System;
+
+
+namespace norveto
+{
+	/// <summary>接続応答(自動ログイン)</summary>
+	public sealed class AnsAutoLogin : XDR.IMessage
+	{/* [c# base class] */
+		/// <summary>メッセージID</summary>
+		public const int nMsgID = 22535306;
+		/* [c# specific] */
+		private bool bSubMessageFlag;
+
+		///<summary>ヘッダ</summary>
+		public AnsHeader header = new AnsHeader();
+		///<summary>メンバー情報</summary>
+		public LoginAnsMemberData memberData = new LoginAnsMemberData();
+		///<summary>暗号情報</summary>
+		public LoginAnsEncryptData encryptData = new LoginAnsEncryptData();
+
+		///<summary>0以上：内部応答コード<br/>-1：処理結果に影響を及ぼさない領域<br/>-2：そのままの画面構成で再度入力を促す</summary>
+		public string extra; /* [properties] */
+		///<summary>自動ログインチケット(ticketID)</summary>
+		public long nextAutoLoginTicketID; /* [properties] */
+		///<summary>応答メッセージ表示用文字列</summary>
+		public string returnMessage; /* [properties] */
+		///<summary>初回ログインフラグ（true：初回ログイン、false：初回ログインでない）</summary>
+		public bool firstLogin; /* [properties] */
+		///<summary>初回ログイン特典情報</summary>
+		public string itemDeliveryInfo; /* [properties] */
+		/* [c# specific] */
+
+		///<summary>自動ログインチケット(ticket)</summary>
+		public System.Collections.Generic.List<sbyte> nextAutoLoginTicket = new System.Collections.Generic.List<sbyte>();
+		/// <summary>コンストラクタ</summary>
+		public AnsAutoLogin()
+		{ /* [c# specific] */
+			bSubMessageFlag = false;
+		}
+		
+		/// <summary>メッセージID取得処理</summary>
+		/// <returns>メッセージID</returns>
+		public override int GetID()
+		{
+			return nMsgID;
+		}
+		/// <summary>メッセージ名取得処理</summary>
+		/// <returns>メッセージ名</returns>
+		public override string GetName()
+		{
+			return "AnsAutoLogin";
+		}
+		/// <summary>メッセージ長取得処理</summary>
+		/// <returns>メッセージ長</returns>
+		public override int GetLength()
+		{
+			int nLength = 0;/* [c# specific] */
+			/* [c# specific] */
+			if(bSubMessageFlag == false)
+			{
+				nLength += XDR.Translator.Serializer.GetIntLength(nMsgID);
+			}
+			nLength += XDR.Translator.Serializer.GetMessageLength(header);
+			nLength += XDR.Translator.Serializer.GetMessageLength(memberData);
+			nLength += XDR.Translator.Serializer.GetMessageLength(encryptData);
+			nLength += XDR.Translator.Serializer.GetStringLength(extra, "utf-8");
+			nLength += XDR.Translator.Serializer.GetLongLength(nextAutoLoginTicketID);
+			nLength += 4; //nextAutoLoginTicket.Count
+			foreach(sbyte unit in nextAutoLoginTicket)
+			{
+				nLength += XDR.Translator.Serializer.GetSByteLength(unit);
+			}
+			nLength += XDR.Translator.Serializer.GetStringLength(returnMessage, "utf-8");
+			nLength += XDR.Translator.Serializer.GetBooleanLength(firstLogin);
+			nLength += XDR.Translator.Serializer.GetStringLength(itemDeliveryInfo, "utf-8");
+			return nLength;
+		}
+		/// <summary>保存処理</summary>
+		/// <param name="stream">保存先のストリーム環境</param>
+		public override void Save(System.IO.BinaryWriter stream)
+		{
+			/* [c# specific] */
+			if(bSubMessageFlag == false)
+			{
+				stream.Write(System.Net.IPAddress.HostToNetworkOrder(nMsgID));
+			}
+			XDR.Translator.Serializer.SaveMessage(stream, header);
+			XDR.Translator.Serializer.SaveMessage(stream, memberData);
+			XDR.Translator.Serializer.SaveMessage(stream, encryptData);
+			XDR.Translator.Serializer.SaveString(stream, extra, "utf-8");
+			XDR.Translator.Serializer.SaveLong(stream, nextAutoLoginTicketID);
+			/* [c# specific] */
+			stream.Write(System.Net.IPAddress.HostToNetworkOrder(nextAutoLoginTicket.Count));
+			foreach(sbyte unit in nextAutoLoginTicket)
+			{
+				XDR.Translator.Serializer.SaveSByte(stream, unit);
+			}
+
+			XDR.Translator.Serializer.SaveString(stream, returnMessage, "utf-8");
+			XDR.Translator.Serializer.SaveBoolean(stream, firstLogin);
+			XDR.Translator.Serializer.SaveString(stream, itemDeliveryInfo, "utf-8");
+		}
+		/// <summary>復元処理</summary>
+		/// <param name="stream">復元元のストリーム環境</param>
+		/// <exception cref="XDR.XDRException">不正なメッセージからの復元を拒絶します。</exception>
+		public override void Load(System.IO.BinaryReader stream)
+		{
+			/* [c# specific] */
+			if(bSubMessageFlag == false)
+			{
+				int nPreLoadingMsgID = System.Net.IPAddress.NetworkToHostOrder(stream.ReadInt32());
+				if(nPreLoadingMsgID != nMsgID)
+				{
+					throw new XDR.XDRException("AnsAutoLogin.Load() - Invalid message identifier" );
+				}
+			}
+			XDR.Translator.Serializer.LoadMessage(stream, header);
+			XDR.Translator.Serializer.LoadMessage(stream, memberData);
+			XDR.Translator.Serializer.LoadMessage(stream, encryptData);
+			extra = XDR.Translator.Serializer.LoadString(stream, "utf-8");
+			nextAutoLoginTicketID = XDR.Translator.Serializer.LoadLong(stream);
+			/* [c# specific] */
+			{
+				nextAutoLoginTicket.Clear();
+				int unitNum = System.Net.IPAddress.NetworkToHostOrder(stream.ReadInt32());
+				for(int i = 0; i < unitNum; ++i)
+				{
+					sbyte unit = XDR.Translator.Serializer.LoadSByte(stream);
+					nextAutoLoginTicket.Add(unit);
+				}
+			}
+
+			returnMessage = XDR.Translator.Serializer.LoadString(stream, "utf-8");
+			firstLogin = XDR.Translator.Serializer.LoadBoolean(stream);
+			itemDeliveryInfo = XDR.Translator.Serializer.LoadString(stream, "utf-8");
+		}
+		/// <summary>下位から受信したメッセージであるかを設定する。</summary>
+		/// <remarks>セッションマネージャメッセージディスパッチ内部処理のために使用します。不要なフラグは無視される。</remarks>
+		/// <param name="bSubMessageFlag">TRUE： 下位から受信したメッセージFALSE：上位から受信したメッセージ</param>
+		public override void SetSubMessageFlag(bool bSubMessageFlag)
+		{
+			this.bSubMessageFlag = bSubMessageFlag;
+		}
+		/// <summary>下位から受信したメッセージであるかを取得する。</summary>
+		/// <remarks>セッションマネージャメッセージディスパッチ内部処理のために使用します。</remarks>
+		/// <returns>TRUE： 下位から受信したメッセージFALSE：上位から受信したメッセージ</returns>
+		public override bool GetSubMessageFlag()
+		{
+			return bSubMessageFlag;
+		}
+	}
+}

@@ -1,0 +1,102 @@
+namespace norveto
+{
+	/// <summary>接続応答(引き継ぎ認証)</summary>
+	public sealed class AnsExportByOAuth : XDR.IMessage
+	{/* [c# base class] */
+		/// <summary>メッセージID</summary>
+		public const int nMsgID = 227598762;
+		/* [c# specific] */
+		private bool bSubMessageFlag;
+
+		///<summary>ヘッダ</summary>
+		public AnsHeader header = new AnsHeader();
+		///<summary>メンバー情報</summary>
+		public LoginAnsMemberData memberData = new LoginAnsMemberData();
+
+		///<summary>0以上：内部応答コード<br/>-1：処理結果に影響を及ぼさない領域<br/>-2：そのままの画面構成で再度入力を促す</summary>
+		public string extra; /* [properties] */
+		///<summary>応答メッセージ表示用文字列</summary>
+		public string returnMessage; /* [properties] */
+		/// <summary>コンストラクタ</summary>
+		public AnsExportByOAuth()
+		{ /* [c# specific] */
+			bSubMessageFlag = false;
+		}
+		
+		/// <summary>メッセージID取得処理</summary>
+		/// <returns>メッセージID</returns>
+		public override int GetID()
+		{ /* [c# specific] */
+			return nMsgID;
+		}
+		/// <summary>メッセージ名取得処理</summary>
+		/// <returns>メッセージ名</returns>
+		public override string GetName()
+		{ /* [c# specific] */
+			return "AnsExportByOAuth";
+		}
+		/// <summary>メッセージ長取得処理</summary>
+		/// <returns>メッセージ長</returns>
+		public override int GetLength()
+		{
+			int nLength = 0;/* [c# specific] */
+			/* [c# specific] */
+			if(bSubMessageFlag == false)
+			{
+				nLength += XDR.Translator.Serializer.GetIntLength(nMsgID);
+			}
+			nLength += XDR.Translator.Serializer.GetMessageLength(header);
+			nLength += XDR.Translator.Serializer.GetMessageLength(memberData);
+			nLength += XDR.Translator.Serializer.GetStringLength(extra, "utf-8");
+			nLength += XDR.Translator.Serializer.GetStringLength(returnMessage, "utf-8");
+			return nLength;
+		}
+		/// <summary>保存処理</summary>
+		/// <param name="stream">保存先のストリーム環境</param>
+		public override void Save(System.IO.BinaryWriter stream)
+		{
+			/* [c# specific] */
+			if(bSubMessageFlag == false)
+			{
+				stream.Write(System.Net.IPAddress.HostToNetworkOrder(nMsgID));
+			}
+			XDR.Translator.Serializer.SaveMessage(stream, header);
+			XDR.Translator.Serializer.SaveMessage(stream, memberData);
+			XDR.Translator.Serializer.SaveString(stream, extra, "utf-8");
+			XDR.Translator.Serializer.SaveString(stream, returnMessage, "utf-8");
+		}
+		/// <summary>復元処理</summary>
+		/// <param name="stream">復元元のストリーム環境</param>
+		/// <exception cref="XDR.XDRException">不正なメッセージからの復元を拒絶します。</exception>
+		public override void Load(System.IO.BinaryReader stream)
+		{
+			/* [c# specific] */
+			if(bSubMessageFlag == false)
+			{
+				int nPreLoadingMsgID = System.Net.IPAddress.NetworkToHostOrder(stream.ReadInt32());
+				if(nPreLoadingMsgID != nMsgID)
+				{
+					throw new XDR.XDRException("AnsExportByOAuth.Load() - Invalid message identifier");
+				}
+			}
+			XDR.Translator.Serializer.LoadMessage(stream, header);
+			XDR.Translator.Serializer.LoadMessage(stream, memberData);
+			extra = XDR.Translator.Serializer.LoadString(stream, "utf-8");
+			returnMessage = XDR.Translator.Serializer.LoadString(stream, "utf-8");
+		}
+		/// <summary>下位から受信したメッセージであるかを設定する。</summary>
+		/// <remarks>セッションマネージャメッセージディスパッチ内部処理のために使用します。不要なフラグは無視される。</remarks>
+		/// <param name="bSubMessageFlag">TRUE： 下位から受信したメッセージFALSE：上位から受信したメッセージ</param>
+		public override void SetSubMessageFlag(bool bSubMessageFlag)
+		{
+			this.bSubMessageFlag = bSubMessageFlag;
+		}
+		/// <summary>下位から受信したメッセージであるかを取得する。</summary>
+		/// <remarks>セッションマネージャメッセージディスパッチ内部処理のために使用します。</remarks>
+		/// <returns>TRUE： 下位から受信したメッセージFALSE：上位から受信したメッセージ</returns>
+		public override bool GetSubMessageFlag()
+		{
+			return bSubMessageFlag;
+		}
+	}
+}

@@ -1,0 +1,81 @@
+using System.IO;
+using XDR;
+using XDR.Translator;
+
+namespace norveto
+{
+	public sealed class ReqSendOneItem : IMessage
+	{
+		public const int nMsgID = 25007546;
+		private bool bSubMessageFlag;
+		public ReqHeader header = new ReqHeader();
+		public long memberNo;
+		public int gameNo;
+		public string remark;
+		public string requestIp;
+
+		public ReqSendOneItem() 
+		{
+			bSubMessageFlag = false;
+		}
+
+		override public int GetID()
+		{
+			return nMsgID;
+		}
+
+		override public string GetName()
+		{
+			return "ReqSendOneItem";
+		}
+
+		override public int GetLength()
+		{
+			int nLength = 0;
+			if (!bSubMessageFlag) nLength += Serializer.GetIntLength(nMsgID);
+			nLength += Serializer.GetMessageLength(this.header);
+			nLength += Serializer.GetLongLength(this.memberNo);
+			nLength += Serializer.GetIntLength(this.gameNo);
+			nLength += Serializer.GetStringLength(this.remark, "utf-8");
+			nLength += Serializer.GetStringLength(this.requestIp, "utf-8");
+			return nLength;
+		}
+
+		public override void Save(BinaryWriter stream)
+		{
+			// sub message 여부 검사
+			if (!bSubMessageFlag)
+			{
+				stream.Write(System.Net.IPAddress.HostToNetworkOrder(nMsgID));
+			}
+			Serializer.SaveMessage(stream, this.header);
+			Serializer.SaveLong(stream, this.memberNo);
+			Serializer.SaveInt(stream, this.gameNo);
+			Serializer.SaveString(stream, this.remark, "utf-8");
+			Serializer.SaveString(stream, this.requestIp, "utf-8");
+		}
+
+		public override void Load(BinaryReader stream)
+		{
+			// sub message 여부 검사
+			if (!bSubMessageFlag)
+			{
+				int header = System.Net.IPAddress.NetworkToHostOrder(stream.ReadInt32());
+				if (header != nMsgID) throw new XDRException("ReqSendOneItem.Load() - Invalid message identifier");
+			}
+			Serializer.LoadMessage(stream, this.header);
+			this.memberNo = Serializer.LoadLong(stream);
+			this.gameNo = Serializer.LoadInt(stream);
+			this.remark = Serializer.LoadString(stream, "utf-8");
+			this.requestIp = Serializer.LoadString(stream, "utf-8");
+		}
+		public override void SetSubMessageFlag(bool bSubMessageFlag)
+		{
+			this.bSubMessageFlag = bSubMessageFlag;
+		}
+		public override bool GetSubMessageFlag()
+		{
+			return bSubMessageFlag;
+		}
+	}
+}

@@ -1,0 +1,129 @@
+using System.IO;
+using System.Net;
+using XDR;
+using XDR.Translator;
+
+namespace norveto {
+    /**
+     * ReqSendRecommendSms
+     *
+     * @generated
+     */
+    public sealed class ReqSendRecommendSms : IMessage
+    {
+        /********** Public Fields **********/
+        ///
+        /// @generated
+        ///
+        public const int nMsgID = 235902090;
+        private bool bSubMessageFlag;
+        public ReqHeader header = new ReqHeader();
+        public long memberNo;
+        public int gameNo;
+        public string senderPhoneNo;
+        public string receiverPhoneNo;
+        public string receiverName;
+
+        ///
+        /// @generated
+        ///
+        public ReqSendRecommendSms()
+        {
+            bSubMessageFlag = false;
+        }
+
+        ///
+        /// @generated
+        ///
+        public override int GetID()
+        {
+            return nMsgID;
+        }
+
+        ///
+        /// @generated
+        ///
+        public override string GetName()
+        {
+            return "ReqSendRecommendSms";
+        }
+
+        ///
+        /// @generated
+        ///
+        public override int GetLength()
+        {
+            int length = 0;
+
+            if (!bSubMessageFlag)
+            {
+                length += Serializer.GetIntLength(nMsgID);
+            }
+
+            length += Serializer.GetMessageLength(header);
+            length += Serializer.GetLongLength(memberNo);
+            length += Serializer.GetIntLength(gameNo);
+            length += Serializer.GetStringLength(senderPhoneNo, "utf-8");
+            length += Serializer.GetStringLength(receiverPhoneNo, "utf-8");
+            length += Serializer.GetStringLength(receiverName, "utf-8");
+
+            return length;
+        }
+
+        ///
+        /// @generated
+        ///
+        public override void Save(BinaryWriter stream)
+        {
+            if (!bSubMessageFlag)
+            {
+                stream.Write(IPAddress.HostToNetworkOrder(nMsgID));
+            }
+
+            Serializer.SaveMessage(stream, header);
+            Serializer.SaveLong(stream, memberNo);
+            Serializer.SaveInt(stream, gameNo);
+            Serializer.SaveString(stream, senderPhoneNo, "utf-8");
+            Serializer.SaveString(stream, receiverPhoneNo, "utf-8");
+            Serializer.SaveString(stream, receiverName, "utf-8");
+        }
+
+        ///
+        /// @generated
+        ///
+        public override void Load(BinaryReader stream)
+        {
+            if (!bSubMessageFlag)
+            {
+                int msgId = IPAddress.NetworkToHostOrder(stream.ReadInt32());
+                if (msgId != nMsgID)
+                {
+                    throw new XDRException("ReqSendRecommendSms.Load() - Invalid message identifier");
+                }
+            }
+
+            Serializer.LoadMessage(stream, header);
+            memberNo = Serializer.LoadLong(stream);
+            gameNo = Serializer.LoadInt(stream);
+            senderPhoneNo = Serializer.LoadString(stream, "utf-8");
+            receiverPhoneNo = Serializer.LoadString(stream, "utf-8");
+            receiverName = Serializer.LoadString(stream, "utf-8");
+        }
+
+        ///
+        /// @generated
+        /// 
+        public override void SetSubMessageFlag(bool bSubMessageFlag)
+        {
+            this.bSubMessageFlag = bSubMessageFlag;
+        }
+
+        ///
+        /// @generated
+        /// 
+        public override bool GetSubMessageFlag()
+        {
+            return bSubMessageFlag;
+        }
+    }
+}
