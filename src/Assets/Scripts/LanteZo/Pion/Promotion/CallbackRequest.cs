@@ -1,0 +1,9 @@
+namespace LanteZo.Pion.Promotion {
+
+	using System;
+
+	[Serializable]
+	public class CallbackRequest {
+	}
+
+}
