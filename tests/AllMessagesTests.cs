@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using Xunit;
@@ -78,14 +77,7 @@ public class AllMessagesTests
             try
             {
                 XDR.IMessage sent = Fill((XDR.IMessage)Activator.CreateInstance(t));
-                var ms = new MemoryStream();
-                sent.Save(new BinaryWriter(ms));
-                Assert.True(ms.Length == sent.GetLength(), "GetLength " + sent.GetLength() + " but saved " + ms.Length);
-                ms.Position = 0;
-                var read = (XDR.IMessage)Activator.CreateInstance(t);
-                read.Load(new BinaryReader(ms));
-                Assert.True(ms.Position == ms.Length, "read " + ms.Position + " of " + ms.Length + " bytes");
-                AssertSame(sent, read, t.Name);
+                AssertSame(sent, JobTests.RoundTrip(sent), t.Name);
             }
             catch (Exception e)
             {

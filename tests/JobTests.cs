@@ -8,13 +8,13 @@ using Xunit;
 // One test a job: a client saves the request for the server and loads the server's answer.
 public class JobTests
 {
-    private static T RoundTrip<T>(T sent) where T : XDR.IMessage, new()
+    internal static T RoundTrip<T>(T sent) where T : XDR.IMessage
     {
         byte[] bytes = WireFormatTests.Bytes(sent.Save);
         Assert.Equal(sent.GetID(), IPAddress.NetworkToHostOrder(BitConverter.ToInt32(bytes, 0)));
         Assert.Equal(sent.GetLength(), bytes.Length);
         var stream = new MemoryStream(bytes);
-        var read = new T();
+        var read = (T)Activator.CreateInstance(sent.GetType());
         read.Load(new BinaryReader(stream));
         Assert.Equal(bytes.Length, stream.Position);
         return read;
